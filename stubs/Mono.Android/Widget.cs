@@ -244,17 +244,20 @@ namespace Android.Widget
             {
                 _adapter = value;
                 _adapter.Changed = ShowRows;
+                Children.Clear();
                 ShowRows();
             }
         }
 
+        // As on Android, a change of data binds the rows already made again, each to its position.
         private void ShowRows()
         {
+            var rows = Children.ToList();
             Children.Clear();
 
             for (var position = 0; position < _adapter.Count; position++)
             {
-                Add(_adapter.GetView(position, null, this));
+                Add(_adapter.GetView(position, position < rows.Count ? rows[position] : null, this));
             }
         }
     }

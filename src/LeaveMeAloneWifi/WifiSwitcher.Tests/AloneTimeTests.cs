@@ -206,6 +206,9 @@ namespace WifiSwitcher.Tests
             Assert.Contains("alarm cancelled: #1", Printed);
             Assert.Equal(2, Printed.Count(line => line == "alarm: #2 WifiSwitchAlarmReceiver"));
             Assert.Equal(new[] { 2 }, JsonConvert.DeserializeObject<List<WifiAlarm>>(File.ReadAllText(SaveFile)).Select(alarm => alarm.Id));
+
+            TapInRow(0, Resource.Id.rowStarted);
+            Assert.Equal("alarm cancelled: #2", Printed.Last());
         }
 
         [Fact]
@@ -239,6 +242,9 @@ namespace WifiSwitcher.Tests
         [Fact]
         public void RestartSetsTheSavedStartedAlarmsAndCancelsTheOthers()
         {
+            Phone.Run(Phone.Restart);
+            Assert.Empty(Printed);
+
             Save(Saved(1, "07:30", false, true), Saved(2, "18:00", true, false));
 
             Phone.Run(Phone.Restart);

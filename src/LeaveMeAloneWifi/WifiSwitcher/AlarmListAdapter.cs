@@ -12,6 +12,7 @@ namespace WifiSwitcher
     {
         private Activity _context;
         private List<WifiAlarm> _alarmList;
+        private Dictionary<View, WifiAlarm> _rowAlarms = new Dictionary<View, WifiAlarm>();
 
         public AlarmListAdapter(Activity context, List<WifiAlarm> list)
         {
@@ -44,6 +45,7 @@ namespace WifiSwitcher
             var switchRow = view.FindViewById<Switch>(Resource.Id.rowStarted);
 
             var item = this[position];
+            _rowAlarms[view] = item;
 
             view.FindViewById<TextView>(Resource.Id.rowName).Text = item.Name;
             view.FindViewById<TextView>(Resource.Id.rowTime).Text = item.AlarmTime.ToLocalTime().ToString("HH:mm");
@@ -55,8 +57,8 @@ namespace WifiSwitcher
 
             if (initClickEvent)
             {
-                switchRow.CheckedChange += (s, e) => StartedChanged(s, e, item);
-                imageView.Click += (s, e) => RemoveAlarm(s, e, item);
+                switchRow.CheckedChange += (s, e) => StartedChanged(s, e, _rowAlarms[view]);
+                imageView.Click += (s, e) => RemoveAlarm(s, e, _rowAlarms[view]);
             }
 
 

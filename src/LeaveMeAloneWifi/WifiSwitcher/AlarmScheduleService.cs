@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
+using System.IO;
 using Newtonsoft.Json;
 
 namespace WifiSwitcher
@@ -65,9 +66,11 @@ namespace WifiSwitcher
 
         private void ScheduleAllAlarms()
         {
-            if (MainActivity.Alarms.Count == 0)
+            var helper = new AlarmHelper(this);
+
+            if (MainActivity.Alarms.Count == 0 && File.Exists(helper.GetSaveFile()))
             {
-                new AlarmHelper(this).LoadFromSaveFile();
+                helper.LoadFromSaveFile();
             }
 
             foreach (var wifiAlarm in MainActivity.Alarms)

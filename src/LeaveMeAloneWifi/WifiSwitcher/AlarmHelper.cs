@@ -22,11 +22,11 @@ namespace WifiSwitcher
 
         public void CreateAlarm(string name, string time, bool enable)
         {
-            var alarm = MainActivity.Alarms.Count == 0 ? 1 : MainActivity.Alarms.Max(al => al.Id) + 1;
+            var id = MainActivity.Alarms.Count == 0 ? 1 : MainActivity.Alarms.Max(al => al.Id) + 1;
 
             var wifiAlarm = new WifiAlarm
             {
-                Id = alarm,
+                Id = id,
                 Name = name,
                 AlarmTime = FixAlarmTime(time).ToUniversalTime(),
                 Enable = enable,

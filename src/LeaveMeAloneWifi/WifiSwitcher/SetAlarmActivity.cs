@@ -84,9 +84,6 @@ namespace WifiSwitcher
 
         void Ok_Click(object sender, EventArgs e)
         {
-            var radioEnableOrDisable = FindViewById<RadioGroup>(Resource.Id.radioGroupEnableOrDisable);
-            var checkedRadio = FindViewById<RadioButton>(radioEnableOrDisable.CheckedRadioButtonId);
-
             var edTime = FindViewById<EditText>(Resource.Id.edtxtTime);
             var edName = FindViewById<EditText>(Resource.Id.edtxtName);
 
@@ -130,7 +127,6 @@ namespace WifiSwitcher
         void TimePickerCallback(object sender, TimePickerDialog.TimeSetEventArgs e)
         {
             var edTime = FindViewById<EditText>(Resource.Id.edtxtTime);
-            var edName = FindViewById<EditText>(Resource.Id.edtxtName);
 
             var hour = e.HourOfDay < 10 ? "0" + e.HourOfDay : e.HourOfDay.ToString();
             var minute = e.Minute < 10 ? "0" + e.Minute : e.Minute.ToString();
